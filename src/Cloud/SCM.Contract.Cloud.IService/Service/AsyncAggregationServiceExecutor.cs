@@ -1,0 +1,7 @@
+namespace SCM.Cloud.Service.IService
+{
+    public interface IAsyncAggregationServiceExecutor
+    {
+        void AggregationRun(string aggTaskId);
+    }
+}

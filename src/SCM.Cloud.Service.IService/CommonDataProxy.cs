@@ -1,0 +1,21 @@
+using Quantum.FrameWorkCore.WCFEx.ToApi.Client;
+using SCM.Cloud.DTO;
+using SCM.Cloud.DTO.ApproveCenter;
+using SCM.Cloud.DTO.Model;
+using System.Linq.Expressions;
+using Quantum.FrameWorkCore.CommonModels;
+using Quantum.FrameWorkCore.EFEx;
+using Microsoft.Extensions.Primitives;
+using Quantum.FrameWorkCore.CommonModels.Collections;
+using SCM.Cloud.Service.IService;
+
+namespace SCM.Contract.Cloud.IService.Proxy
+{
+    public static class CommonDataProxy
+    {
+        public static ICommonData GetInstance()
+        {
+            return RemoteProxy.GetInstance<ICommonData>();
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using Quantum.FrameWorkCore.WCFEx.ToApi.Client;
+using SCM.Cloud.DTO;
+using System.Linq.Expressions;
+using Quantum.FrameWorkCore.CommonModels;
+using Quantum.FrameWorkCore.EFEx;
+using SCM.Cloud.Service.IService;
+
+namespace SCM.Contract.Cloud.IService.Proxy
+{
+    public class ExSysInfoServiceProxy
+    {
+        public static IExSysInfoService GetInstance()
+        {
+            return RemoteProxy.GetInstance<IExSysInfoService>();
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using Quantum.FrameWorkCore.WCFEx.ToApi.Client;
+using Quantum.FrameWorkCore.EFEx;
+using SCM.Cloud.Service.IService;
+
+namespace SCM.Contract.Cloud.IService.Proxy
+{
+    public static class MetaBtnTemplateServiceProxy
+    {
+        public static IMetaBtnTemplateService GetInstance()
+        {
+            return RemoteProxy.GetInstance<IMetaBtnTemplateService>();
+        }
+    }
+}

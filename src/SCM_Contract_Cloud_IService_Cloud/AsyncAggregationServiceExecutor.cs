@@ -1,0 +1,7 @@
+namespace SCM.Contract.Cloud.IService
+{
+    public interface IAsyncAggregationServiceExecutor
+    {
+        void AggregationRun(string aggTaskId);
+    }
+}
