@@ -1,12 +1,10 @@
 using Quantum.FrameWorkCore.WCFEx.ToApi.Client;
 using SCM.Cloud.DTO;
-using SCM.Cloud.DTO.ApproveCenter;
 using SCM.Cloud.DTO.Model;
 using System.Linq.Expressions;
 using Quantum.FrameWorkCore.CommonModels;
 using Quantum.FrameWorkCore.EFEx;
 using Microsoft.Extensions.Primitives;
-using Quantum.FrameWorkCore.CommonModels.Collections;
 using SCM.Cloud.Service.IService;
 
 namespace SCM.Contract.Cloud.IService.Proxy

@@ -1,6 +1,5 @@
 using Quantum.FrameWorkCore.WCFEx.ToApi.Client;
 using SCM.Cloud.DTO;
-using SCM.Cloud.DTO.SignalR;
 using SCM.Cloud.Service.IService;
 namespace SCM.Contract.Cloud.IService.Proxy
 {

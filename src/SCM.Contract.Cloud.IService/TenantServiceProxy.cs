@@ -6,7 +6,6 @@ using System.Linq.Expressions;
 using Quantum.FrameWorkCore.CommonModels;
 using Quantum.FrameWorkCore.EFEx;
 using Microsoft.Extensions.Primitives;
-using SCM.Cloud.DTO.Log;
 using SCM.Cloud.Service.IService;
 
 namespace SCM.Contract.Cloud.IService.Proxy

@@ -69,7 +69,6 @@ namespace SCM.Contract.Cloud.IService.ConvertValue
 {
     using Quantum.Framework.QuantumContexts;
     using Quantum.FrameWorkCore.WebUI.AttributeTool;
-    using Quantum.Framework.Core.StandardLib.FuncExtended;
     using Quantum.Framework.Redis;
     using SCM.Contract.Cloud.IService.Proxy;
     using SCM.Contract.ConvertValue.Cloud;
@@ -117,7 +116,6 @@ namespace SCM.Contract.Cloud.IService.ConvertValue
 {
     using Quantum.FrameWorkCore.UserSession;
     using Quantum.FrameWorkCore.WebUI.AttributeTool;
-    using Quantum.Framework.Core.StandardLib.FuncExtended;
     using SCM.Contract.Cloud.IService.Proxy;
     using SCM.Contract.ConvertValue.Cloud;
     using System.Collections.Generic;

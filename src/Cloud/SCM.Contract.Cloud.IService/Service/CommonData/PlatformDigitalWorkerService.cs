@@ -1,7 +1,6 @@
 using Quantum.FrameWorkCore.EFEx.DynamicSearch;
 using Quantum.FrameWorkCore.ExceptionEx;
 using SCM.Cloud.DTO.DigitalWorkers;
-using SCM.Cloud.DTO.TenantData.QueryDTO;
 using System.Collections.Generic;
 using System.ServiceModel;
 

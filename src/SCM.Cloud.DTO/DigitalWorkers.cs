@@ -1,0 +1,14 @@
+namespace SCM.Cloud.DTO.DigitalWorkers
+{
+    public class PlatformTemplateDetailDTO
+    {
+    }
+
+    public class PlatformScmApiDTO
+    {
+    }
+
+    public class PlatformMcpToolDTO
+    {
+    }
+}

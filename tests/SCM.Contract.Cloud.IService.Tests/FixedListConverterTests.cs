@@ -1,0 +1,56 @@
+using SCM.Contract.Cloud.IService.ConvertValue;
+using System.Collections.Generic;
+using Xunit;
+
+namespace SCM.Contract.Cloud.IService.Tests
+{
+    /// <summary>
+    /// Jobs 2-5: the converters whose lists are fixed
+    /// </summary>
+    public class FixedListConverterTests
+    {
+        [Fact]
+        public void ConvertCharacterSetListsTheCharacterSets()
+        {
+            var expected = new Dictionary<string, string> { { "utf8", "utf8" }, { "utf8mb4", "utf8mb4" } };
+
+            Assert.Equal(expected, new ConvertCharacterSet().GetConvertDictionary(null));
+        }
+
+        [Fact]
+        public void ProviderNameConvertNamesTheDatabaseProviders()
+        {
+            var expected = new Dictionary<string, string>
+            {
+                { "MYSQL", "MySql数据库" },
+                { "MSSQL", "SqlServer数据库" },
+                { "ORACLE", "Oracle数据库" },
+                { "PostgreSQL", "PostgreSQL数据库" }
+            };
+
+            Assert.Equal(expected, new ProviderNameConvert().GetConvertDictionary(null));
+        }
+
+        [Fact]
+        public void ConvertPageJsonLevelNamesTheLevels()
+        {
+            var expected = new Dictionary<string, string> { { "Tenant", "租户" }, { "Role", "角色" }, { "User", "用户" } };
+
+            Assert.Equal(expected, new ConvertPageJsonLevel().GetConvertDictionary(null));
+        }
+
+        [Fact]
+        public void ConvertPageJsonTypeListsThePageTypes()
+        {
+            var expected = new Dictionary<string, string>
+            {
+                { "List", "List" },
+                { "Form", "Form" },
+                { "Form-New", "Form-New" },
+                { "Form-Update", "Form-Update" }
+            };
+
+            Assert.Equal(expected, new ConvertPageJsonType().GetConvertDictionary(null));
+        }
+    }
+}
