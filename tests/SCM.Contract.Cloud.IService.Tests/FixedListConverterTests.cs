@@ -1,11 +1,13 @@
+using SCM.Cloud.DTO.Enum;
 using SCM.Contract.Cloud.IService.ConvertValue;
+using System;
 using System.Collections.Generic;
 using Xunit;
 
 namespace SCM.Contract.Cloud.IService.Tests
 {
     /// <summary>
-    /// Jobs 2-5: the converters whose lists are fixed
+    /// Jobs 2-7: the converters whose lists are fixed
     /// </summary>
     public class FixedListConverterTests
     {
@@ -51,6 +53,26 @@ namespace SCM.Contract.Cloud.IService.Tests
             };
 
             Assert.Equal(expected, new ConvertPageJsonType().GetConvertDictionary(null));
+        }
+
+        [Fact]
+        public void MapTypeConverterAddsTheEmptyEntryFirstOnlyWhenAsked()
+        {
+            var converter = new MapTypeConverter();
+
+            Assert.Equal(new[] { "Baidu", "AMAP", "Google" }, converter.GetConvertDictionary(null).Keys);
+            Assert.Equal(new[] { "", "Baidu", "AMAP", "Google" }, converter.GetConvertDictionary("WithDefaultEmptyValue").Keys);
+            Assert.Equal("百度", converter.GetConvertDictionary(null)["Baidu"]);
+        }
+
+        [Fact]
+        public void ConvertSystemEnumCodeNamesEveryDataSystemByItsDescription()
+        {
+            var result = new ConvertSystemEnumCode().GetConvertDictionary(null);
+
+            Assert.Equal(Enum.GetNames(typeof(DataSystem)), result.Keys);
+            Assert.Equal("WMS", result["wms"]);
+            Assert.Equal("Torbeza Integration", result["torbeza_integration"]);
         }
     }
 }
