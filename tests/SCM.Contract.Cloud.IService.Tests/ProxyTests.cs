@@ -4,6 +4,8 @@ using SCM.Cloud.DTO.Model;
 using SCM.Contract.Cloud.IService.ConvertValue;
 using SCM.Contract.Cloud.IService.Proxy;
 using System.Linq;
+using System.ServiceModel;
+using System.ServiceModel.Description;
 using Xunit;
 
 namespace SCM.Contract.Cloud.IService.Tests
@@ -26,6 +28,18 @@ namespace SCM.Contract.Cloud.IService.Tests
             {
                 Assert.True(getInstance.ReturnType.IsInterface);
                 Assert.IsAssignableFrom(getInstance.ReturnType, getInstance.Invoke(null, null));
+            }
+        }
+
+        [Fact]
+        public void EveryServiceContractLoadsForAClientChannel()
+        {
+            var contracts = typeof(ExSysConvert).Assembly.GetTypes()
+                .Where(x => x.IsInterface && x.IsDefined(typeof(ServiceContractAttribute), false));
+
+            foreach (var contract in contracts)
+            {
+                Assert.NotNull(ContractDescription.GetContract(contract));
             }
         }
 

@@ -827,7 +827,7 @@ namespace SCM.Cloud.Service.IService
         /// 根据查询条件，得到对应的UDF打印实体
         /// </summary>
         /// <param name="searchParameters"></param>
-        [OperationContract]
+        [OperationContract(Name = "GetUdfPrintByPageRef")]
         [FaultContract(typeof(UserFriendlyError))]
         List<UdfPrintQueryDTO> GetUdfPrintByPage(ref SearchParameters searchParameters);
 
