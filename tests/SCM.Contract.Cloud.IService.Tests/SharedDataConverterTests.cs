@@ -111,6 +111,7 @@ namespace SCM.Contract.Cloud.IService.Tests
 
             Assert.Equal("品名", new ConvertLanguage().GetConvertDictionary("sku.ItemName.Label"));
             Assert.Equal("描述", new ConvertLanguage().GetConvertDictionary("sku.ItemDesc.Label"));
+            Assert.Equal("sku.ItemCode.Label", new ConvertLanguage().GetConvertDictionary("sku.ItemCode.Label"));
         }
 
         [Fact]

@@ -110,7 +110,9 @@ namespace SCM.Contract.Cloud.IService.ConvertValue
                     //有一些不能用的 replace调了
                     var replaceParam = param?.Replace("ItemName", "SKU_NAME").Replace("ItemDesc", "SKU_NAME2");
                     var myLanguages = UserContext.GetUserLanguages();   
-                    return SystemInfoServiceProxy.GetInstance().GetViewTextByKey(replaceParam, myLanguages);
+                    var viewText = SystemInfoServiceProxy.GetInstance().GetViewTextByKey(replaceParam, myLanguages);
+                    if (!string.IsNullOrWhiteSpace(viewText))
+                        return viewText;
                 }
             }
             catch (Exception ex)
