@@ -2,6 +2,10 @@ using SCM.Cloud.DTO.Enum;
 using SCM.Contract.Cloud.IService.ConvertValue;
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace SCM.Contract.Cloud.IService.Tests
@@ -73,6 +77,25 @@ namespace SCM.Contract.Cloud.IService.Tests
             Assert.Equal(Enum.GetNames(typeof(DataSystem)), result.Keys);
             Assert.Equal("WMS", result["wms"]);
             Assert.Equal("Torbeza Integration", result["torbeza_integration"]);
+        }
+
+        [Fact]
+        public void ConvertSystemEnumCodeGivesTheWholeListToRequestsThatFillItTogether()
+        {
+            var cache = typeof(ConvertSystemEnumCode).GetField("dic", BindingFlags.NonPublic | BindingFlags.Static);
+            for (var round = 0; round < 300; round++)
+            {
+                cache.SetValue(null, new Dictionary<string, string>());
+
+                var start = new Barrier(2);
+                var requests = Enumerable.Range(0, 2).Select(x => Task.Factory.StartNew(() =>
+                {
+                    start.SignalAndWait();
+                    return new ConvertSystemEnumCode().GetConvertDictionary(null).Count;
+                }, TaskCreationOptions.LongRunning)).ToList();
+
+                Assert.All(Task.WhenAll(requests).Result, x => Assert.Equal(Enum.GetNames(typeof(DataSystem)).Length, x));
+            }
         }
     }
 }

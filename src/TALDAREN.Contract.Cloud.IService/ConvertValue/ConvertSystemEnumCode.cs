@@ -18,6 +18,7 @@ namespace SCM.Contract.Cloud.IService.ConvertValue
             if (dic.Count > 0)
                 return dic;
 
+            var filled = new Dictionary<string, string>();
             var type = typeof(DataSystem);
             foreach (var item in Enum.GetValues(type))
             {
@@ -31,8 +32,9 @@ namespace SCM.Contract.Cloud.IService.ConvertValue
 
                 if (string.IsNullOrEmpty(description))
                     description = item.ToString();
-                dic.Add(item.ToString(), C.R(description));
+                filled.Add(item.ToString(), C.R(description));
             }
+            dic = filled;
             return dic;
         }
     }
