@@ -80,7 +80,7 @@ namespace SCM.Contract.Cloud.IService.Tests
         }
 
         [Fact]
-        public void ConvertSystemEnumCodeGivesTheWholeListToRequestsThatFillItTogether()
+        public async Task ConvertSystemEnumCodeGivesTheWholeListToRequestsThatFillItTogether()
         {
             var cache = typeof(ConvertSystemEnumCode).GetField("dic", BindingFlags.NonPublic | BindingFlags.Static);
             for (var round = 0; round < 300; round++)
@@ -94,7 +94,7 @@ namespace SCM.Contract.Cloud.IService.Tests
                     return new ConvertSystemEnumCode().GetConvertDictionary(null).Count;
                 }, TaskCreationOptions.LongRunning)).ToList();
 
-                Assert.All(Task.WhenAll(requests).Result, x => Assert.Equal(Enum.GetNames(typeof(DataSystem)).Length, x));
+                Assert.All(await Task.WhenAll(requests), x => Assert.Equal(Enum.GetNames(typeof(DataSystem)).Length, x));
             }
         }
     }
