@@ -14,7 +14,7 @@ namespace SCM.Contract.Cloud.IService.ConvertValue
     {
         public Dictionary<string, string> GetConvertDictionary(string param)
         {
-            var list = PerRequestData.GetValue("ConvertParentID") as List<PrintTemplateQueryDTO>;
+            var list = PerRequestData.GetValue("PrintTemplateConvert") as List<PrintTemplateQueryDTO>;
 
             if (list == null)
             {
@@ -24,7 +24,7 @@ namespace SCM.Contract.Cloud.IService.ConvertValue
                 parameter.PageInfo.SortDirection = "ASC";
 
                 list = TenantServiceProxy.GetInstance().GetPrintTemplateByPage(parameter);
-                PerRequestData.SetValue("ConvertParentID", list);
+                PerRequestData.SetValue("PrintTemplateConvert", list);
             }
 
             if (!string.IsNullOrEmpty(param))
