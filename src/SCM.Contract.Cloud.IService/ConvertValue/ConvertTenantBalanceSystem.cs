@@ -20,8 +20,8 @@ namespace SCM.Contract.Cloud.IService.ConvertValue
         public Dictionary<string, string> GetConvertDictionary(string param)
         {
             Dictionary<string, string> dir = new Dictionary<string, string>();
-            var tenandId = UserContext.GetLoginUser()?.TTID;
-            DTO_EDIT_TENANT_INFO queryInfo = TenantServiceProxy.GetInstance().GetByID(tenandId);
+            var tenantId = UserContext.GetLoginUser()?.TTID;
+            DTO_EDIT_TENANT_INFO queryInfo = TenantServiceProxy.GetInstance().GetByID(tenantId);
             if (!string.IsNullOrWhiteSpace(queryInfo.DATA_BALANCE_SYSTEM))
             {
                 var dataList = queryInfo.DATA_BALANCE_SYSTEM.Split(new string[] { ",", "，" }, StringSplitOptions.RemoveEmptyEntries).ToList();
@@ -30,7 +30,7 @@ namespace SCM.Contract.Cloud.IService.ConvertValue
                 {
                     dataList.ForEach(data =>
                     {
-                        System.Reflection.FieldInfo field = type.GetField(data.ToString());
+                        System.Reflection.FieldInfo field = type.GetField(data);
                         if (field != null)
                         {
                             object[] objs = field.GetCustomAttributes(typeof(DescriptionAttribute), false);
