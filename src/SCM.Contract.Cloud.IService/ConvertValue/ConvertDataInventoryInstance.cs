@@ -1,4 +1,5 @@
 using Quantum.FrameWorkCore.EFEx.DynamicSearch;
+using Quantum.FrameWorkCore.EFEx.DynamicSearch.Model;
 using Quantum.FrameWorkCore.UserSession;
 using Quantum.FrameWorkCore.WebUI.AttributeTool;
 using SCM.Cloud.DTO.DataInventory;
@@ -15,15 +16,15 @@ namespace SCM.Contract.Cloud.IService.ConvertValue
         {
             var queryParam = new SearchParameters()
             {
-                PageInfo = new Quantum.FrameWorkCore.EFEx.DynamicSearch.PageInfo() { PageSize = 999999, IsGetTotalCount = false },
-                QueryModel = new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.QueryModel()
+                PageInfo = new PageInfo() { PageSize = 999999, IsGetTotalCount = false },
+                QueryModel = new QueryModel()
                 {
-                    Items = new List<Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem>()
+                    Items = new List<ConditionItem>()
                 }
             };
             var tenantId = UserContext.GetLoginUser().TTID;
-            queryParam.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem() { Field = "TT_ID", Method = Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.QueryMethod.EQ, Value = tenantId });
-            queryParam.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem() { Field = "STATUS", Method = Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.QueryMethod.EQ, Value = 20 });
+            queryParam.QueryModel.Items.Add(new ConditionItem() { Field = "TT_ID", Method = QueryMethod.EQ, Value = tenantId });
+            queryParam.QueryModel.Items.Add(new ConditionItem() { Field = "STATUS", Method = QueryMethod.EQ, Value = 20 });
             List<DataInventoryInstanceQueryDTO> result = TenantServiceProxy.GetInstance().GetDataInventoryInstanceList(queryParam);         
             
             if (result.Any())
