@@ -25,9 +25,9 @@ namespace SCM.Contract.Cloud.IService.ConvertValue
                 throw new Exception("用户未登录");
 
             dic = TenantServiceProxy.GetInstance().GetTenantAuthDataByID(ttId)?.ExSysInfo
-                  ?.Where(x => sysFilters.Contains(x.Value.ToLower())).ToList()
-                  ?.Select(x => new {key = x.Value, value = x.Key}).ToList()
-                  ?.GroupBy(x => x.key)?.ToDictionary(x => x.Key, x => x.FirstOrDefault()?.value);
+                  ?.Where(x => sysFilters.Contains(x.Value.ToLower()))
+                  .Select(x => new {key = x.Value, value = x.Key})
+                  .GroupBy(x => x.key).ToDictionary(x => x.Key, x => x.FirstOrDefault()?.value);
             PerRequestData.SetValue("ConvertSysId", dic);
             return dic;
         }
