@@ -16,7 +16,7 @@ namespace SCM.Contract.Cloud.IService.ConvertValue
         {
             var _param = param;
             var schema = string.Empty;
-            var sysId = string.Empty;
+            var key = string.Empty;
             var module = string.Empty;
             if (!string.IsNullOrWhiteSpace(param))
             {
@@ -33,7 +33,7 @@ namespace SCM.Contract.Cloud.IService.ConvertValue
                         _param = param.Substring(start + 1, endStart);
                     }
                     
-                    sysId = _param;
+                    key = _param;
                 }
                 else
                 {
@@ -41,9 +41,9 @@ namespace SCM.Contract.Cloud.IService.ConvertValue
                 }
             }
 
-            if (string.IsNullOrWhiteSpace(sysId))
+            if (string.IsNullOrWhiteSpace(key))
             {
-                return sysId;
+                return key;
             }
 
             try
@@ -62,17 +62,16 @@ namespace SCM.Contract.Cloud.IService.ConvertValue
                     }
 
                     var cache = CacheManager.GetCache();
-                    var dbScheKeyPre = $"{tenantId}.{schema}.{module}".ToUpper().Trim();
-                    var dbSchKey = dbScheKeyPre + "." + sysId;
+                    var dbSchKeyPre = $"{tenantId}.{schema}.{module}".ToUpper().Trim();
+                    var dbSchKey = dbSchKeyPre + "." + key;
                     dbSchKey = dbSchKey.ToUpper().Trim();
-                    var cacheKey = $"Cloud:{tenantId}:ConvertLanguage:{myLanguages}:{dbScheKeyPre}";
-                    var field = dbSchKey ?? "";
+                    var cacheKey = $"Cloud:{tenantId}:ConvertLanguage:{myLanguages}:{dbSchKeyPre}";
                     
                     //从缓存中拿
-                    var localCache = cache.GetHash<string>(cacheKey, field);
+                    var localCache = cache.GetHash<string>(cacheKey, dbSchKey);
                     if (!string.IsNullOrWhiteSpace(localCache))
                     {
-                        return localCache ?? "";
+                        return localCache;
                     }
 
                     //如果缓存中没有的话则走数据库查询（Webapp）
@@ -80,13 +79,13 @@ namespace SCM.Contract.Cloud.IService.ConvertValue
                     //如果为空则认为不属于范围，直接返回原来的,写入缓存，防止缓存穿透
                     if (string.IsNullOrWhiteSpace(dbSchValue))
                     {
-                        cache.SetHash<string>(cacheKey, field, sysId, System.DateTime.Now.AddMinutes(180));
+                        cache.SetHash<string>(cacheKey, dbSchKey, key, DateTime.Now.AddMinutes(180));
                         return _param;
                     }
                     //不为空则认为，返回查询出来的，写入缓存
                     else
                     {
-                        cache.SetHash<string>(cacheKey, field, dbSchValue, System.DateTime.Now.AddMinutes(180));
+                        cache.SetHash<string>(cacheKey, dbSchKey, dbSchValue, DateTime.Now.AddMinutes(180));
                         return dbSchValue;
                     }
                 }
@@ -102,7 +101,6 @@ namespace SCM.Contract.Cloud.IService.ConvertValue
 
         public string GetConvertDictionaryMIVETRO(string param)
         {
-            var sysId = param;
             try
             {
                 if (UserContext.IsLogin())
@@ -118,10 +116,10 @@ namespace SCM.Contract.Cloud.IService.ConvertValue
             catch (Exception ex)
             {
                 LogEx.LogError(ex.Message);
-                return sysId;
+                return param;
             }
 
-            return sysId;
+            return param;
         }
     }
 }
