@@ -11,7 +11,7 @@ using Xunit;
 namespace SCM.Contract.Cloud.IService.Tests
 {
     /// <summary>
-    /// Jobs 2-7: the converters whose lists are fixed
+    /// The converters whose lists are fixed
     /// </summary>
     public class FixedListConverterTests
     {

@@ -11,7 +11,7 @@ using Xunit;
 namespace SCM.Contract.Cloud.IService.Tests
 {
     /// <summary>
-    /// Job 1: the proxy classes
+    /// The proxy classes
     /// </summary>
     public class ProxyTests
     {

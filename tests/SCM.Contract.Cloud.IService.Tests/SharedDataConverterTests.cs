@@ -15,7 +15,7 @@ using Xunit;
 namespace SCM.Contract.Cloud.IService.Tests
 {
     /// <summary>
-    /// Jobs 13-18: the converters that read the cloud service's shared data
+    /// The converters that read the cloud service's shared data
     /// </summary>
     public class SharedDataConverterTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 namespace SCM.Contract.Cloud.IService.Tests
 {
     /// <summary>
-    /// Jobs 8-12: the converters that read the signed-in tenant's data on the cloud service
+    /// The converters that read the signed-in tenant's data on the cloud service
     /// </summary>
     public class TenantDataConverterTests
     {
